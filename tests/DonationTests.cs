@@ -27,7 +27,8 @@ namespace Person.Tests
             Assert.Equal(14, donation.SumMonthDonation(DateTime.Today.AddMonths(-14)));
             // Eleven months back lies in the previous year unless today is in December.
             Assert.Equal(11, donation.SumMonthDonation(DateTime.Today.AddMonths(-11)));
-            Assert.Throws<Exception>(() => donation.SumMonthDonation(DateTime.Today));
+            Assert.Equal(0, donation.SumMonthDonation(DateTime.Today));
+            Assert.Equal(-3, donation.SumMonthDonation(DateTime.Today.AddMonths(3)));
         }
 
         [Fact]

@@ -155,7 +155,7 @@ namespace Person
                     countMoth = nowMonth - startMonth;
                     return countMoth;
                 }
-                else throw new Exception("This is a new Donation!!");
+                else return countMoth;
             }
             countMoth = yearDif * 12;
             if (nowMonth >= startMonth)
@@ -174,8 +174,8 @@ namespace Person
         }
 
         /// <summary>
-        /// Returns the absolute year gap, so a start date in a future year still gives a positive
-        /// count.
+        /// Returns the year gap from date1 to date2, negative when date1 lies in a later year, so a
+        /// start date in a future year gives a negative count as it does within the current year.
         /// </summary>
         private int CompareYear(DateTime date1, DateTime date2)
         {
@@ -186,7 +186,7 @@ namespace Person
             if (date1.Year > date2.Year)
             {
                 int d1 = date1.Year - date2.Year;
-                return d1;
+                return -d1;
             }
             else
             {

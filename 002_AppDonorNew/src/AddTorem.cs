@@ -106,10 +106,17 @@ namespace AppDonorNew
                 string path = folderBrowserDialog.SelectedPath;
                 path += "\\userData\\data";
 
-                AddTorem.donors = Deserilization<List<Donor>>(path + fileDonor);
-                AddTorem.donations = Deserilization<List<Donation>>(path + fileDonation);
-                AddTorem.accounts = Deserilization<List<BankAccount>>(path + fileBank);
-                AddTorem.credits = Deserilization<List<CreditCard>>(path + fileCredit);
+                try
+                {
+                    AddTorem.donors = Deserilization<List<Donor>>(path + fileDonor);
+                    AddTorem.donations = Deserilization<List<Donation>>(path + fileDonation);
+                    AddTorem.accounts = Deserilization<List<BankAccount>>(path + fileBank);
+                    AddTorem.credits = Deserilization<List<CreditCard>>(path + fileCredit);
+                }
+                catch (IOException ex)
+                {
+                    System.Windows.MessageBox.Show(ex.Message);
+                }
             }
         }
 
