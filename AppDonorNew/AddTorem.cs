@@ -14,43 +14,37 @@ namespace AppDonorNew
         
         public static void SaveDonors(string fileName, List<Donation> donation)
         {
-            List<Donation> donat = donation;
             using (FileStream fileStream = new FileStream(fileName, FileMode.Create))
             {
                 XmlSerializer formatter = new XmlSerializer(typeof(List<Donation>));
-                formatter.Serialize(fileStream, donat);
+                formatter.Serialize(fileStream, donation);
             }
         }
 
         public static  List<Donation> OpenDonor(string fileName)
         {
-            List<Donation> objectRetornARR = new List<Donation>();
             using (FileStream fileStream = new FileStream(fileName, FileMode.Open))
             {
                 XmlSerializer formatter = new XmlSerializer(typeof(List<Donation>));
-                objectRetornARR = (List<Donation>)formatter.Deserialize(fileStream);
-                return objectRetornARR ;
+                return (List<Donation>)formatter.Deserialize(fileStream);
             }
         }
 
         public static void SaveDonorsOfXml(string fileName, List<Donation> donats)
         {
-            List<Donation> donat = donats;
             using (FileStream fileStream = new FileStream(fileName, FileMode.Create))
             {
                 XmlSerializer serializer = new XmlSerializer(typeof(List<Donation>));
-                serializer.Serialize(fileStream, donat);
+                serializer.Serialize(fileStream, donats);
             }
         }
 
         public static List<Donation> OpenDonorOfXml(string fileName)
         {
-            List<Donation> objectRetornARR = new List<Donation>();
             using (FileStream fileStream = new FileStream(fileName, FileMode.Open))
             {
                 XmlSerializer serializer = new XmlSerializer(typeof(List<Donation>));
-                objectRetornARR = (List<Donation>)serializer.Deserialize(fileStream);
-                return objectRetornARR;
+                return (List<Donation>)serializer.Deserialize(fileStream);
             }
         }
     }

@@ -41,12 +41,10 @@ namespace Person
         /// </summary>
         public static void SaveDonors(string fileName, List<Donation> donation)
         {
-            List<Donation> arrDonors = donation;
-
             using (FileStream fs = new FileStream(fileName, FileMode.Create))
             {
                 BinaryFormatter bf = new BinaryFormatter();
-                bf.Serialize(fs, arrDonors);
+                bf.Serialize(fs, donation);
             }
         }
         /// <summary>
@@ -55,38 +53,32 @@ namespace Person
         /// </summary>
         public static List<Donation> OpenDonor(string fileName)
         {
-            List<Donation> arrDonors = new List<Donation>();
             using (FileStream fs = new FileStream(fileName, FileMode.Open))
             {
                 BinaryFormatter bf = new BinaryFormatter();
                 // The binder must be set before Deserialize or it is not applied.
                 bf.Binder = new DonationBinder();
-                arrDonors = (List<Donation>)bf.Deserialize(fs);
-                return arrDonors;
+                return (List<Donation>)bf.Deserialize(fs);
             }
         }
-        public static void SaveDonorsOfXml(string fileName, List<Donation> donor)
+        public static void SaveDonorsOfXml(string fileName, List<Donation> donation)
         {
-            List<Donation> arrDonors = donor;
-
             using (FileStream fs = new FileStream(fileName, FileMode.Create))
             {
                 // XmlSerializer writes only public read/write properties, so private fields
                 // without a property are not saved.
-                XmlSerializer bf = new XmlSerializer(typeof(List<Donation>));
-                bf.Serialize(fs, arrDonors);
+                XmlSerializer serializer = new XmlSerializer(typeof(List<Donation>));
+                serializer.Serialize(fs, donation);
             }
         }
         public static List<Donation> OpenDonorOfXml(string fileName)
         {
-            List<Donation> arrDonors = new List<Donation>();
             using (FileStream fs = new FileStream(fileName, FileMode.Open))
             {
-                XmlSerializer bf = new XmlSerializer(typeof(List<Donation>));
+                XmlSerializer serializer = new XmlSerializer(typeof(List<Donation>));
                 // A Donation read from XML first gets a new StartDonation from its constructor,
                 // which the stored value then replaces.
-                arrDonors = (List<Donation>)bf.Deserialize(fs);
-                return arrDonors;
+                return (List<Donation>)serializer.Deserialize(fs);
             }
         }
     }
