@@ -144,7 +144,7 @@ namespace Person
             int countMoth = 0;
             DateTime nowDonation = DateTime.Today;
             int nowMonth = DateTime.Today.Month;
-            int startMonth = startDonor.Month; ;
+            int startMonth = startDonor.Month;
             int yearDif = CompareYear(startDonor, nowDonation);
             //if the donation started in the current year
             //then we will check the months
@@ -185,13 +185,11 @@ namespace Person
             }
             if (date1.Year > date2.Year)
             {
-                int d1 = date1.Year - date2.Year;
-                return -d1;
+                return date2.Year - date1.Year;
             }
             else
             {
-                int d2 = date2.Year - date1.Year;
-                return d2;
+                return date2.Year - date1.Year;
             }
         }
     }
