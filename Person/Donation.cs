@@ -183,14 +183,7 @@ namespace Person
             {
                 return 0;
             }
-            if (date1.Year > date2.Year)
-            {
-                return date2.Year - date1.Year;
-            }
-            else
-            {
-                return date2.Year - date1.Year;
-            }
+            return date2.Year - date1.Year;
         }
     }
 }
